@@ -10,7 +10,7 @@ namespace AlvaZo.FastHall
 	/// <summary>
 	/// Defines partial, driver-specific implementation of the class.
 	/// </summary>
-	public partial class FastHall : Driver, Ivi.Driver.IIviDriver
+	public partial class FastHall : Driver, Ivi.Driver.IIviDriver, Ivi.Driver.IIviDriverIdentity, Ivi.Driver.IIviDriverOperation, Ivi.Driver.IIviDriverUtility, Ivi.Driver.IIviComponentIdentity
 	{
 		#region Member Variables
 		/// <summary>
@@ -779,7 +779,7 @@ namespace AlvaZo.FastHall
 	#endregion
 	#region IFastHall Implementation
 	#region FastHall
-	public sealed partial class FastHall : IFastHall
+	public sealed partial class FastHall : IFastHall, IFastHallSystem
 	{
 		#region Constructor
 		#endregion
