@@ -21,13 +21,6 @@ namespace AlvaZo.SSMS {
     , ISSMSSourceVoltageLevel, ISSMSSourceVoltageRange, ISSMSSourceVoltageRangeAC, ISSMSSourceVoltageRangeDC
     , ISSMSStatus, ISSMSStatusOperation, ISSMSStatusOperationQuestionable
     , ISSMSSystem, ISSMSSystemBeeper, ISSMSSystemError {
-        #region Properties
-        /// <summary>
-        /// System and Status can be read by callers but assigned only inside this class.
-        /// </summary>
-        public ISSMSSystem System { get; private set; }
-        public ISSMSStatus Status { get; private set; }
-        #endregion
         #region Methods
         /// <summary>
         /// Every driver call below keeps one order: take the driver lock, check disposal, refuse
@@ -692,9 +685,9 @@ namespace AlvaZo.SSMS {
             }
         }
         [ZennoVex.Nimbus.DriverMethod]
-        PSDFilterRolloff ISSMSMeasureLIA.GetRefSource(
+        RefSource ISSMSMeasureLIA.GetRefSource(
                 int module)  {
-            PSDFilterRolloff refSource;
+            RefSource refSource;
             using (AcquireLock()) {
                 CheckDisposed();
                 if (Session.InitOptions.SimulationEnabled) {

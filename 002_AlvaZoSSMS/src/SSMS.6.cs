@@ -1023,7 +1023,7 @@ namespace AlvaZo.SSMS
 				CheckDisposed();
 				// Only the enumerable is created under the lock. It is returned after the lock is
 				// released, and this method has no simulation check.
-				returnValue__ = new ISSMSDataStream__StartB64StreamIterator(this, count);
+				returnValue__ = new B64StreamEnumerator(-2) { owner = this, countArgument = count };
 				// This poll runs before the caller enumerates the result, so it cannot report
 				// errors raised during enumeration.
 				PollInstrumentErrors();

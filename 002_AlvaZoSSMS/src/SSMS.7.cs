@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Ivi.Driver;
 using Ivi.Visa;
-using Ivi.ConfigServer.Interop;
 using ZennoVex.Nimbus;
 namespace AlvaZo.SSMS
 {
@@ -1206,5 +1205,488 @@ namespace AlvaZo.SSMS
         /// <summary>R12</summary>
         [Command("R12")]
         R12 = 1
+    }
+
+    public interface ISSMSMeasureFilter
+    {
+        ISSMSMeasureFilterHPass HPass { get; }
+        ISSMSMeasureFilterLPass LPass { get; }
+        FilterOptimization GetOptimization(int module);
+        void SetOptimization(int module, FilterOptimization optimization);
+        void SetState(int module, bool state);
+        bool GetState(int module);
+    }
+
+    public interface ISSMSMeasureFilterHPass
+    {
+        FilterRolloff GetAttenuation(int module);
+        void SetFrequency(int module, FilterCornerFrequency cutoffFrequency);
+        void SetAttenuation(int module, FilterRolloff rollOff);
+        FilterCornerFrequency GetFrequency(int module);
+        void SetDigitalHighPassFilterState(int module, bool state);
+        bool GetDigitalHighPassState(int module);
+    }
+
+    public interface ISSMSMeasureFilterLPass
+    {
+        FilterRolloff GetAttenuation(int module);
+        FilterCornerFrequency GetFrequency(int module);
+        void SetAttenuation(int module, FilterRolloff rollOff);
+        void SetFrequency(int module, FilterCornerFrequency cutoffFrequency);
+    }
+
+    public interface ISSMSMeasureLIA
+    {
+        int GetRefHarmonic(int module);
+        void SetRefHarmonic(int module, int harmonic);
+        void SetPhase(int module, bool autoPhase, double phase);
+        double GetPhase(int module);
+        double GetEquivNoiseBW(int module);
+        void SetFIRState(int module, bool state);
+        bool GetFIRState(int module);
+        PSDFilterRolloff GetRolloff(int module);
+        void SetRolloff(int module, PSDFilterRolloff rolloff);
+        void SetRefSource(int module, RefSource refSource);
+        RefSource GetRefSource(int module);
+        double GetSettleTime(int module);
+        void SetTimeConstant(int module, double timeConst);
+        double GetTimeConstant(int module);
+        void Get();
+        bool GetIIRState(int module);
+        void SetIIRState(int module, bool state);
+        void SetFIRCycles(int module, int cycles);
+        int GetFIRCycles(int module);
+    }
+
+    public interface ISSMSMeasureSelfCalib
+    {
+        DateTimeOffset GetDate(int module);
+        double GetTemperature(int module);
+        void Reset(int module);
+        void Execute(int module);
+        string Status(int module);
+    }
+
+    public interface ISSMSMeasureStatistics
+    {
+        void ResetMinAll();
+        void ResetMaxAll();
+        void ResetModuleMin(int module);
+        void ResetModuleMax(int module);
+        void ResetModuleStats(int module);
+        ISSMSMeasureStatisticsMinimum Minimum { get; }
+        ISSMSMeasureStatisticsMaximum Maximum { get; }
+        string MultipleStatistics(Elements[] elements);
+    }
+
+    public interface ISSMSMeasureStatisticsMaximum
+    {
+        double DC(int module);
+        double LIAR(int module);
+        double LIATheta(int module);
+        double LIAX(int module);
+        double LIAY(int module);
+        double NPeak(int module);
+        double PPeak(int module);
+        double PTPeak(int module);
+        double RMS(int module);
+    }
+
+    public interface ISSMSMeasureStatisticsMinimum
+    {
+        double DC(int module);
+        double RMS(int module);
+        double PTPeak(int module);
+        double PPeak(int module);
+        double NPeak(int module);
+        double LIAX(int module);
+        double LIAY(int module);
+        double LIAR(int module);
+        double LIATheta(int module);
+    }
+
+    public interface ISSMSMeasureVoltage
+    {
+        bool GetAutoRangeStatus(int module);
+        double GetRange(int module);
+        void SetRange(int module, bool autoRange, double currentRange);
+    }
+
+    public interface ISSMSOutput
+    {
+        ISSMSOutputMonitor Monitor { get; }
+        ISSMSOutputReference Reference { get; }
+    }
+
+    public interface ISSMSOutputMonitor
+    {
+        double MLevel { get; set; }
+        MonitorOutMode Mode { get; set; }
+        bool State { get; set; }
+        double GetOutputMonitorScale();
+    }
+
+    public interface ISSMSOutputReference
+    {
+        RefOutSource Source { get; set; }
+        bool State { get; set; }
+    }
+
+    public interface ISSMSSource
+    {
+        ISSMSSourceCMR CMR { get; }
+        ISSMSSourceCoupling Coupling { get; }
+        ISSMSSourceProtection Protection { get; }
+        ISSMSSourceCurrent Current { get; }
+        ISSMSSourceVoltage Voltage { get; }
+        double GetDutyCycle(int module);
+        void SetDutyCycle(int module, double dutyCycle);
+        double GetFrequency(int module);
+        void SetFrequency(int module, double frequency);
+        Excitation GetMode(int module);
+        void SetMode(int module, Excitation mode);
+        SourceShape GetShape(int module);
+        void SetShape(int module, SourceShape shape);
+        bool GetGuard(int module);
+        void SetGuard(int module, bool state);
+        int GetHWVersion(int module);
+        bool GetModuleIDState(int module);
+        void SetModuleIDState(int module, bool state);
+        string GetModel(int module);
+        string GetName(int module);
+        void SetName(int module, string name);
+        ISSMSSourceSelfCalib SelfCalib { get; }
+        string GetSerial(int module);
+        bool GetState(int module);
+        void SetState(int module, bool state);
+        ISSMSSourceSync Sync { get; }
+        int NumOfChannels { get; }
+        void SetDarkMode(int module, bool state);
+        bool GetDarkModeState(int module);
+        string GetNotes(int module);
+        void SetNotes(int module, string notes);
+        void Preset(int module);
+    }
+
+    public interface ISSMSSourceCMR
+    {
+        void SetSource(int module, CMRFeedbackSource feedbackSource);
+        CMRFeedbackSource GetSource(int module);
+        void SetState(int module, bool state);
+        bool GetState(int module);
+    }
+
+    public interface ISSMSSourceCoupling
+    {
+        bool GetAutoCouplingState(int module);
+        void SetCoupling(int module, bool autoCoupling, Coupling coupling);
+        Coupling GetCoupling(int module);
+    }
+
+    public interface ISSMSSourceCurrent
+    {
+        void SetDOCState(int module, bool state);
+        bool GetDOCState(int module);
+        ISSMSSourceCurrentRange Range { get; }
+        ISSMSSourceCurrentLevel Level { get; }
+    }
+
+    public interface ISSMSSourceCurrentLevel
+    {
+        double GetOffset(int module);
+        void SetOffset(int module, double offset);
+        double GetAmplitude(int module, AmplitudeType ampType);
+        void SetAmplitude(int module, double amplitude, AmplitudeType ampType);
+    }
+
+    public interface ISSMSSourceCurrentRangeDC
+    {
+        double GetRange(int module);
+        void SetRange(int module, bool autoRange, double range);
+    }
+
+    public interface ISSMSSourceCurrentRange
+    {
+        ISSMSSourceCurrentRangeDC DC { get; }
+        bool GetAutoRangeStatus(int module);
+        ISSMSSourceCurrentRangeAC AC { get; }
+    }
+
+    public interface ISSMSSourceCurrentRangeAC
+    {
+        double GetRange(int module);
+        void SetRange(int module, bool autoRange, double range);
+    }
+
+    public interface ISSMSSourceProtection
+    {
+        ISSMSSourceProtectionCurrent Current { get; }
+        ISSMSSourceProtectionVoltage Voltage { get; }
+    }
+
+    public interface ISSMSSourceProtectionCurrent
+    {
+        void SetLimit(int module, double limit);
+        bool GetTripped(int module);
+        double GetLimit(int module);
+        double GetLimitHigh(int module);
+        double GetLimitLow(int module);
+        void SetLimitLow(int module, double limit);
+        void SetLimitHigh(int module, double limit);
+    }
+
+    public interface ISSMSSourceProtectionVoltage
+    {
+        double GetLimit(int module);
+        bool GetTripped(int module);
+        void SetLimit(int module, double limit);
+        void SetLimitLow(int module, double limit);
+        void SetLimitHigh(int module, double limit);
+        double GetLimitLow(int module);
+        double GetLimitHigh(int module);
+    }
+
+    public interface ISSMSSourceSelfCalib
+    {
+        void Reset(int module);
+        void Execute(int module);
+        string Status(int module);
+        DateTimeOffset GetDate(int module);
+        double GetTemperature(int module);
+    }
+
+    public interface ISSMSSourceSync
+    {
+        double GetPhase(int module);
+        void SetPhase(int module, double phase);
+        RefSource GetSource(int module);
+        void SetSource(int module, RefSource source);
+        bool GetState(int module);
+        void SetState(int module, bool state);
+    }
+
+    public interface ISSMSSourceVoltage
+    {
+        ISSMSSourceVoltageLevel Level { get; }
+        ISSMSSourceVoltageRange Range { get; }
+    }
+
+    public interface ISSMSSourceVoltageLevel
+    {
+        double GetAmplitude(int module, AmplitudeType ampType);
+        void SetAmplitude(int module, double amplitude, AmplitudeType ampType);
+        double GetOffset(int module);
+        void SetOffset(int module, double offset);
+    }
+
+    public interface ISSMSSourceVoltageRange
+    {
+        bool GetAutoRangeStatus(int module);
+        ISSMSSourceVoltageRangeDC DC { get; }
+        ISSMSSourceVoltageRangeAC AC { get; }
+    }
+
+    public interface ISSMSSourceVoltageRangeAC
+    {
+        double GetRange(int module);
+        void SetRange(int module, bool autoRange, double range);
+    }
+
+    public interface ISSMSSourceVoltageRangeDC
+    {
+        double GetRange(int module);
+        void SetRange(int module, bool autoRange, double range);
+    }
+
+    public interface ISSMSStatus
+    {
+        ISSMSStatusOperation Operation { get; }
+        int STB { get; }
+    }
+
+    public interface ISSMSStatusOperation
+    {
+        int Condition { get; }
+        int Enable { get; set; }
+        int Event { get; }
+        void Preset();
+        ISSMSStatusOperationQuestionable Questionable { get; }
+    }
+
+    public interface ISSMSStatusOperationQuestionable
+    {
+        int Condition { get; }
+        int Enable { get; set; }
+        int Event { get; }
+    }
+
+    public interface ISSMSSystem
+    {
+        IMessageBasedFormattedIO DirectIO { get; }
+        byte[] ReadBytes();
+        string ReadString();
+        void WriteBytes(byte[] Buffer);
+        void WriteString(string Data);
+        void FactoryReset(bool state);
+        void Preset();
+        bool Autodatetime { get; set; }
+        ISSMSSystemBeeper Beeper { get; }
+        bool FrontPanelLock { get; set; }
+        DateTimeOffset LSDateTime { get; set; }
+        int SCPIVersion { get; }
+        ISSMSSystemError Error { get; }
+        double GetLineFrequency();
+        bool LineFrequencyError();
+        double GetDetectedStartupLineFrequency();
+        DateTimeOffset GetCalibDate();
+        string GetSerialNumber();
+        double GetCalibTemperature();
+        double GetSelfCalibTemperature();
+        DateTimeOffset GetSelfCalibDate();
+        PrecisionTimeSpan IOTimeout { get; set; }
+    }
+
+    public interface ISSMSSystemBeeper
+    {
+        int Volume { get; set; }
+    }
+
+    public interface ISSMSSystemError
+    {
+        void Clear();
+        string All { get; }
+        int Count { get; }
+        string Next { get; }
+    }
+
+    /// <summary>
+    /// One data source of one module, as sent in the element lists of :TRAC:FORM:ELEM, :FETC?,
+    /// :READ? and :STAT:MMAX?.
+    /// </summary>
+    public struct Elements
+    {
+        public StreamDataSources DataSource;
+        public int Module;
+    }
+
+    public enum InputConfig
+    {
+        /// <summary>Single-ended input A</summary>
+        [Command("A")]
+        A = 0,
+        /// <summary>Differential input A-B</summary>
+        [Command("AB")]
+        AB = 1
+    }
+
+    public enum MeasureMode
+    {
+        /// <summary>VOLT</summary>
+        [Command("VOLT")]
+        Voltage = 0,
+        /// <summary>CURR</summary>
+        [Command("CURR")]
+        Current = 1
+    }
+
+    public enum MonitorOutMode
+    {
+        /// <summary>M1</summary>
+        [Command("M1")]
+        M1 = 0,
+        /// <summary>M2</summary>
+        [Command("M2")]
+        M2 = 1
+    }
+
+    public enum PSDFilterRolloff
+    {
+        /// <summary>R6</summary>
+        [Command("R6")]
+        R6 = 0,
+        /// <summary>R12</summary>
+        [Command("R12")]
+        R12 = 1
+    }
+
+    public enum RefOutSource
+    {
+        /// <summary>Source module 1</summary>
+        [Command("S1")]
+        S1 = 0,
+        /// <summary>Source module 2</summary>
+        [Command("S2")]
+        S2 = 1
+    }
+
+    public enum RefSource
+    {
+        /// <summary>Source module 1</summary>
+        [Command("S1")]
+        S1 = 0,
+        /// <summary>Source module 2</summary>
+        [Command("S2")]
+        S2 = 1,
+        /// <summary>The external reference input (Input.Reference)</summary>
+        [Command("REF")]
+        REF = 2
+    }
+
+    public enum SourceModule
+    {
+        /// <summary>Source module 1</summary>
+        [Command("S1")]
+        S1 = 0,
+        /// <summary>Source module 2</summary>
+        [Command("S2")]
+        S2 = 1
+    }
+
+    public enum SourceShape
+    {
+        /// <summary>DC</summary>
+        [Command("DC")]
+        DC = 0,
+        /// <summary>SIN</summary>
+        [Command("SIN")]
+        Sine = 1,
+        /// <summary>SQU</summary>
+        [Command("SQU")]
+        Square = 2
+    }
+
+    /// <summary>
+    /// Member names are the tokens themselves: the element list is sent with ToString and read
+    /// back with a case-sensitive Enum.Parse.
+    /// </summary>
+    public enum StreamDataSources
+    {
+        /// <summary>DC</summary>
+        [Command("DC")]
+        DC = 0,
+        /// <summary>RMS</summary>
+        [Command("RMS")]
+        RMS = 1,
+        /// <summary>PTP</summary>
+        [Command("PTP")]
+        PTP = 2,
+        /// <summary>PPE</summary>
+        [Command("PPE")]
+        PPE = 3,
+        /// <summary>NPE</summary>
+        [Command("NPE")]
+        NPE = 4,
+        /// <summary>X</summary>
+        [Command("X")]
+        X = 5,
+        /// <summary>Y</summary>
+        [Command("Y")]
+        Y = 6,
+        /// <summary>R</summary>
+        [Command("R")]
+        R = 7,
+        /// <summary>THET</summary>
+        [Command("THET")]
+        THET = 8
     }
 }

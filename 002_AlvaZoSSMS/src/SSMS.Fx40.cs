@@ -14,17 +14,6 @@ namespace AlvaZo.SSMS
     public sealed partial class SSMS : ZennoVex.Nimbus.Driver, ISSMS
     {
         #region Implement ISSMS
-        #region Implement ISSMSStatus (interfaces are alphabetical)
-        /// <summary>
-        /// Sub-interfaces are exposed by returning this. The one driver object implements them all,
-        /// so no new object is created and no instrument I/O takes place.
-        /// </summary>
-        public ISSMSStatus Status
-        {
-            get { return this; }
-        }
-        #endregion
-
         #region Implement ISSMSSourceProtection (sub-interfaces are alphabetical, then in-order)
         #region Implement ISSMSSourceProtectionCurrent
         #region Methods

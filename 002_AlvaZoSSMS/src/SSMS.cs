@@ -279,7 +279,7 @@ namespace AlvaZo.SSMS
 				// the serial branch.
 				switch (this.IO.HardwareInterfaceType)
 				{
-					case HardwareInterfaceType.Tcpip:
+					case HardwareInterfaceType.Tcp:
 						this.TcpIpSocketBuild();
 						break;
 					default:

@@ -1439,7 +1439,7 @@ namespace AlvaZo.FastHall
 
 					if (Session.InitOptions.SimulationEnabled)
 					{
-						returnValue = GetCacheValue(out object cacheValueTemp) ? (bool)cacheValueTemp : Convert.ToBoolean(@"0");
+						returnValue = GetCacheValue(out object cacheValueTemp) ? (bool)cacheValueTemp : Convert.ToBoolean(@"False");
 						PollInstrumentErrors();
 						return returnValue;
 					}
@@ -1518,7 +1518,7 @@ namespace AlvaZo.FastHall
 
 					if (Session.InitOptions.SimulationEnabled)
 					{
-						returnValue = GetCacheValue(out object cacheValueTemp) ? (bool)cacheValueTemp : Convert.ToBoolean(@"0");
+						returnValue = GetCacheValue(out object cacheValueTemp) ? (bool)cacheValueTemp : Convert.ToBoolean(@"False");
 						PollInstrumentErrors();
 						return returnValue;
 					}
@@ -1721,10 +1721,10 @@ namespace AlvaZo.FastHall
 						return;
 					}
 					// The date, time and zone are sent in the same comma-separated form the getter
-					// parses. Offset.Hours and Offset.Minutes share the offset's sign, so -05:30
-					// is sent as "-5,-30". The *OPC? appended at the end makes the instrument
-					// reply once all three settings are applied.
-					IO.FormattedIO.PrintfAndFlush( ":SYST:DATE %d,%d,%d;:SYST:TIME %d,%d,%d;:SYST:TZONE %d,%d;*OPC?;\n", value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, value.Offset.Hours, value.Offset.Minutes ); //option #1 date
+					// parses. Only the hours carry the offset's sign, so -05:30 is sent as "-5,30".
+					// The *OPC? appended at the end makes the instrument reply once all three
+					// settings are applied.
+					IO.FormattedIO.PrintfAndFlush( ":SYST:DATE %d,%d,%d;:SYST:TIME %d,%d,%d;:SYST:TZONE %d,%d;*OPC?;\n", value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, value.Offset.Hours, Math.Abs(value.Offset.Minutes) ); //option #1 date
 					IO.FormattedIO.ReadLine(); //empty the *OPC?
 					PollInstrumentErrors();
 				}
@@ -1808,7 +1808,7 @@ namespace AlvaZo.FastHall
 
 					if (Session.InitOptions.SimulationEnabled)
 					{
-						returnValue = Convert.ToBoolean(@"0");
+						returnValue = Convert.ToBoolean(@"False");
 						PollInstrumentErrors();
 						return returnValue;
 					}
@@ -2098,7 +2098,7 @@ namespace AlvaZo.FastHall
 
 					if (Session.InitOptions.SimulationEnabled)
 					{
-						returnValue = Convert.ToBoolean(@"0");
+						returnValue = Convert.ToBoolean(@"False");
 						PollInstrumentErrors();
 						return returnValue;
 					}
@@ -3266,7 +3266,7 @@ namespace AlvaZo.FastHall
 
 					if (Session.InitOptions.SimulationEnabled)
 					{
-						returnValue = Convert.ToBoolean(@"0");
+						returnValue = Convert.ToBoolean(@"False");
 						PollInstrumentErrors();
 						return returnValue;
 					}
@@ -3491,7 +3491,7 @@ namespace AlvaZo.FastHall
 
 					if (Session.InitOptions.SimulationEnabled)
 					{
-						returnValue = Convert.ToBoolean(@"0");
+						returnValue = Convert.ToBoolean(@"False");
 						PollInstrumentErrors();
 						return returnValue;
 					}
@@ -3529,7 +3529,7 @@ namespace AlvaZo.FastHall
 
 					if (Session.InitOptions.SimulationEnabled)
 					{
-						returnValue = Convert.ToBoolean(@"0");
+						returnValue = Convert.ToBoolean(@"False");
 						PollInstrumentErrors();
 						return returnValue;
 					}
@@ -3960,7 +3960,7 @@ namespace AlvaZo.FastHall
 
 					if (Session.InitOptions.SimulationEnabled)
 					{
-						returnValue = Convert.ToBoolean(@"0");
+						returnValue = Convert.ToBoolean(@"False");
 						PollInstrumentErrors();
 						return returnValue;
 					}
