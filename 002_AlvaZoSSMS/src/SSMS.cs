@@ -261,8 +261,8 @@ namespace AlvaZo.SSMS
 			this.Initialize(resourceName,idQuery,reset,options,LockType.None,String.Empty,2000,2000,5000);
 			// This runs after Initialize, so the caller's ioTimeOut in milliseconds replaces the
 			// timeout in place once initialization has finished. For example, 10000 gives a
-			// ten-second limit on every later read and write.
-			this.IO.TimeoutMilliseconds = ioTimeOut;
+			// ten-second limit on every later read and write. While simulating there is no session.
+			this.IO?.TimeoutMilliseconds = ioTimeOut;
 		}
 
 		#endregion Constructor

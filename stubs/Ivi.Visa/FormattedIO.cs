@@ -66,7 +66,7 @@ namespace Ivi.Visa
 				"%d" => @"^\s*([+-]?\d+)",
 				"%f" => @"^\s*([+-]?(?:\d+\.?\d*|\.\d+)(?:[eE][+-]?\d+)?)",
 				"%s" => @"^\s*(\S+)",
-				"%[^\n]" => @"^([^\n]+)",
+				"%[^\n]" => @"^([^\n]*)",
 				_ => throw new NotSupportedException($"Scanf format \"{format}\" is not supported."),
 			};
 			string reply = Encoding.UTF8.GetString(session.ReadReply(false));
