@@ -432,10 +432,10 @@ namespace AlvaZo.SSMS
 					#region Set the property value in the instrument.
 					if (!Session.InitOptions.SimulationEnabled)
 					{
-						// Only the hours carry the offset's sign, so -04:30 is sent as "-4,30", the
-						// form the getter reads. Fractional seconds are dropped; only whole seconds
-						// reach the instrument.
-						IO.FormattedIO.PrintfAndFlush(":SYST:DATE {0:%d},{1:%d},{2:%d};:SYST:TIME {3:%d},{4:%d},{5:%d};:SYST:TZONE {6:%d},{7:%d};*OPC?;\n", value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, value.Offset.Hours, Math.Abs(value.Offset.Minutes));
+						// Only the hours carry the offset's sign, so -04:30 is sent as "-4,30" and
+						// -00:30 as "-0,30", the form the getter reads. Fractional seconds are
+						// dropped; only whole seconds reach the instrument.
+						IO.FormattedIO.PrintfAndFlush(":SYST:DATE {0:%d},{1:%d},{2:%d};:SYST:TIME {3:%d},{4:%d},{5:%d};:SYST:TZONE {6:%s},{7:%d};*OPC?;\n", value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, (value.Offset < TimeSpan.Zero ? "-" : "") + Math.Abs(value.Offset.Hours), Math.Abs(value.Offset.Minutes));
 						IO.FormattedIO.ReadLine();
 					}
 					#endregion

@@ -123,10 +123,8 @@ namespace InstrumentStandIn
 				case "*OPC":
 					return "1";
 				case "SYST:ERR":
-				case "SYST:ERR:NEXT":
 					return errors.Count > 0 ? errors.Dequeue() : NoError;
 				case "SYST:ERR:COUNT":
-				case "SYST:ERR:COUN":
 					return errors.Count.ToString(CultureInfo.InvariantCulture);
 				case "SYST:ERR:ALL":
 					string all = errors.Count > 0 ? string.Join(",", errors) : NoError;
@@ -148,7 +146,6 @@ namespace InstrumentStandIn
 			switch (header)
 			{
 				case "*RST":
-				case "SYST:FRES":
 				case "SYST:FACTORYRESET":
 					settings.Clear();
 					return;

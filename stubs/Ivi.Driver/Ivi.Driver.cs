@@ -72,7 +72,6 @@ namespace Ivi.Driver
 	public enum LockType
 	{
 		None,
-		AppDomain,
 	}
 
 	/// <summary>A span of time, held in milliseconds.</summary>

@@ -22,8 +22,6 @@ namespace Ivi.Visa
 			this.session = session;
 		}
 
-		public void PrintfAndFlush(string format) => PrintfAndFlush(format, Array.Empty<object>());
-
 		public void PrintfAndFlush(string format, params object[] args)
 		{
 			int next = 0;

@@ -52,7 +52,6 @@ namespace Ivi.Visa
 	/// <summary>Formatted message I/O: printf-style writes and scanf-style reads.</summary>
 	public interface IMessageBasedFormattedIO
 	{
-		void PrintfAndFlush(string format);
 		void PrintfAndFlush(string format, params object[] args);
 		void Scanf<T>(string format, out T result);
 		string ReadLine();

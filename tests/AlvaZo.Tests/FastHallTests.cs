@@ -128,6 +128,10 @@ namespace AlvaZo.Tests
 			fh.System.Beeper.Volume = 4;
 			new FastHallDriver(StandIn.Resource(inst), true, true).Dispose(); // opening with reset resets too
 			Assert.Equal(7, fh.System.Beeper.Volume);
+			IFastHall disabled = FH.Open(inst);
+			disabled.Utility.Disable(); // releases the session: later calls are refused, closing still works
+			Assert.Throws<ObjectDisposedException>(() => disabled.System.Beeper.Volume);
+			disabled.Dispose();
 
 			SelfTestResult selfTest = fh.Utility.SelfTest();
 			Assert.Equal(0, selfTest.Code);
@@ -245,12 +249,15 @@ namespace AlvaZo.Tests
 		{
 			using ScpiInstrument inst = StandIn.Start(StandIn.FastHallIdentity);
 			using IFastHall fh = FH.Open(inst);
-			DateTimeOffset when = new DateTimeOffset(2023, 11, 5, 1, 2, 3, new TimeSpan(-3, -30, 0));
-			fh.System.LSDateTime = when;
-			Assert.Equal("-3,30", FH.Sent(fh, ":SYST:TZONE"));
-			DateTimeOffset read = fh.System.LSDateTime;
-			Assert.Equal(when, read);
-			Assert.Equal(when.Offset, read.Offset);
+			foreach ((TimeSpan offset, string sent) in new[] { (new TimeSpan(-3, -30, 0), "-3,30"), (new TimeSpan(0, -30, 0), "-0,30") })
+			{
+				DateTimeOffset when = new DateTimeOffset(2023, 11, 5, 1, 2, 3, offset);
+				fh.System.LSDateTime = when;
+				Assert.Equal(sent, FH.Sent(fh, ":SYST:TZONE"));
+				DateTimeOffset read = fh.System.LSDateTime;
+				Assert.Equal(when, read);
+				Assert.Equal(when.Offset, read.Offset);
+			}
 		}
 
 		[Fact]

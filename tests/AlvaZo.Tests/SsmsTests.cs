@@ -345,11 +345,14 @@ namespace AlvaZo.Tests
 			using var driver = Open(inst);
 			var system = ((ISSMS)driver).System;
 
-			var when = new DateTimeOffset(2023, 12, 31, 23, 59, 58, TimeSpan.FromMinutes(-210));
-			system.LSDateTime = when;
-			var read = system.LSDateTime;
-			Assert.Equal(when.DateTime, read.DateTime);
-			Assert.Equal(TimeSpan.FromMinutes(-210), read.Offset);
+			foreach (var minutes in new[] { -210, -30 })
+			{
+				var when = new DateTimeOffset(2023, 12, 31, 23, 59, 58, TimeSpan.FromMinutes(minutes));
+				system.LSDateTime = when;
+				var read = system.LSDateTime;
+				Assert.Equal(when.DateTime, read.DateTime);
+				Assert.Equal(TimeSpan.FromMinutes(minutes), read.Offset);
+			}
 		}
 
 		[Fact]

@@ -1721,10 +1721,11 @@ namespace AlvaZo.FastHall
 						return;
 					}
 					// The date, time and zone are sent in the same comma-separated form the getter
-					// parses. Only the hours carry the offset's sign, so -05:30 is sent as "-5,30".
+					// parses. Only the hours carry the offset's sign, so -05:30 is sent as "-5,30"
+					// and -00:30 as "-0,30".
 					// The *OPC? appended at the end makes the instrument reply once all three
 					// settings are applied.
-					IO.FormattedIO.PrintfAndFlush( ":SYST:DATE %d,%d,%d;:SYST:TIME %d,%d,%d;:SYST:TZONE %d,%d;*OPC?;\n", value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, value.Offset.Hours, Math.Abs(value.Offset.Minutes) ); //option #1 date
+					IO.FormattedIO.PrintfAndFlush( ":SYST:DATE %d,%d,%d;:SYST:TIME %d,%d,%d;:SYST:TZONE %s,%d;*OPC?;\n", value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, (value.Offset < TimeSpan.Zero ? "-" : "") + Math.Abs(value.Offset.Hours), Math.Abs(value.Offset.Minutes) ); //option #1 date
 					IO.FormattedIO.ReadLine(); //empty the *OPC?
 					PollInstrumentErrors();
 				}

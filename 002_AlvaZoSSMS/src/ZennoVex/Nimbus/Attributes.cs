@@ -36,9 +36,6 @@ namespace ZennoVex.Nimbus
 	{
 		/// <summary>Whether the member skips the instrument error poll.</summary>
 		public bool SuppressPollInstrumentErrors { get; set; }
-
-		/// <summary>Whether the member runs under the driver lock.</summary>
-		public bool Lock { get; set; } = true;
 	}
 
 	/// <summary>
@@ -58,15 +55,13 @@ namespace ZennoVex.Nimbus
 	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Method)]
 	public sealed class SimulationAttribute : Attribute
 	{
+		/// <param name="values">Taken for the one use that passes an empty list; nothing reads it.</param>
 		public SimulationAttribute(SimulationMode mode, params string[] values)
 		{
 			Mode = mode;
-			Values = values;
 		}
 
 		public SimulationMode Mode { get; }
-
-		public string[] Values { get; }
 
 		/// <summary>The simulated default, as text.</summary>
 		public string Default { get; set; }

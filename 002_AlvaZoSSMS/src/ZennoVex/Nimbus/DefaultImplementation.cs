@@ -173,9 +173,12 @@ namespace ZennoVex.Nimbus
 			Reset();
 		}
 
-		/// <summary>The instruments have no quiescent state beyond their present one.</summary>
+		/// <summary>
+		/// Disables the driver: the I/O session is released and the driver refuses every later call.
+		/// </summary>
 		public void Disable()
 		{
+			driver.CloseSession();
 		}
 
 		public IIviDriverLock Lock()

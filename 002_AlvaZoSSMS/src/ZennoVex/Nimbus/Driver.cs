@@ -209,7 +209,8 @@ namespace ZennoVex.Nimbus
 		}
 
 		/// <summary>
-		/// Converts a simulation default, given as text, to the type of the member.
+		/// Converts a simulation default, given as text, to the type of the member: an empty
+		/// array, the type's default for "", or a DateTimeOffset from its ticks.
 		/// </summary>
 		protected object GetDefaultValueForSimulation(Type type, string defaultValue)
 		{
@@ -217,13 +218,7 @@ namespace ZennoVex.Nimbus
 				return Array.CreateInstance(type.GetElementType(), 0);
 			if (string.IsNullOrEmpty(defaultValue))
 				return type.IsValueType ? Activator.CreateInstance(type) : null;
-			if (type.IsEnum)
-				return Enum.Parse(type, defaultValue, true);
-			if (type == typeof(DateTimeOffset))
-				return long.TryParse(defaultValue, NumberStyles.Integer, CultureInfo.InvariantCulture, out long ticks)
-					? new DateTimeOffset(ticks, TimeSpan.Zero)
-					: DateTimeOffset.Parse(defaultValue, CultureInfo.InvariantCulture);
-			return Convert.ChangeType(defaultValue, type, CultureInfo.InvariantCulture);
+			return new DateTimeOffset(long.Parse(defaultValue, NumberStyles.Integer, CultureInfo.InvariantCulture), TimeSpan.Zero);
 		}
 		#endregion
 
