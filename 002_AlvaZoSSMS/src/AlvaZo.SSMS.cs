@@ -49,14 +49,14 @@ namespace AlvaZo.SSMS
 				retValue = DateTime.Now;
 				// Get commands to VISA session.
 				IO.FormattedIO.PrintfAndFlush(":SENS%d:SCAL:DATE?;\n", new object[] { module });
-				IO.FormattedIO.Scanf<string>("%s", out tempXIvi0001);
+				IO.FormattedIO.Scanf<string>("%s%*t", out tempXIvi0001);
 				Console.WriteLine(tempXIvi0001);
 				// Indices 0 to 5 are read from this array, so a reply with fewer than six
 				// comma-separated fields throws IndexOutOfRangeException before any parse. Fields
 				// past the sixth do not take part in the parse.
 				list = tempXIvi0001.Split(',');
 				for (loopIndex = 1; loopIndex <= 5; loopIndex++)
-					list[loopIndex].PadLeft(2, '0');
+					list[loopIndex] = list[loopIndex].PadLeft(2, '0');
 				lastItem = list[list.Length-1];
 				str1 = string.Join(",", list[0], list[1], list[2]);
 				str2 = string.Join(",", list[3], list[4], list[5]);
@@ -787,7 +787,7 @@ namespace AlvaZo.SSMS
 					throw new NotImplementedException();
 				}
 				// Get commands to VISA session.
-				IO.FormattedIO.PrintfAndFlush(":SOUR%d:NAME %s;*OPC?;\n", new object[] { module, name });
+				IO.FormattedIO.PrintfAndFlush(":SOUR%d:NAME \"%s\";*OPC?;\n", new object[] { module, name });
 				IO.FormattedIO.ReadLine();
 				// Poll for instrument events.
 				PollInstrumentErrors();
@@ -1077,7 +1077,7 @@ namespace AlvaZo.SSMS
 					throw new NotImplementedException();
 				}
 				// Get commands to VISA session.
-				IO.FormattedIO.PrintfAndFlush(":SOUR%d:NOT %s; *OPC?;\n", new object[] { module, notes });
+				IO.FormattedIO.PrintfAndFlush(":SOUR%d:NOT \"%s\"; *OPC?;\n", new object[] { module, notes });
 				IO.FormattedIO.ReadLine();
 				// Poll for instrument events.
 				PollInstrumentErrors();

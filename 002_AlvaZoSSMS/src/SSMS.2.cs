@@ -395,9 +395,9 @@ namespace AlvaZo.SSMS
 						//:SYST:DATE?;:SYST:TIME?;:SYST:TZONE? responds with something like "2012,11,18;9,54,40;-4,0"
 						IO.FormattedIO.PrintfAndFlush(":SYST:DATE?;:SYST:TIME?;:SYST:TZONE?\n");
 						
-						// The reply is split on ';' into date, time and zone. Environment.NewLine
-						// is removed first so the zone field carries no line end into the parse.
-						var parts = IO.FormattedIO.ReadLine().Replace(Environment.NewLine, "").Split(';');
+						// The reply is split on ';' into date, time and zone. A line end, "\n" or
+						// "\r\n", is removed first so the zone field carries none into the parse.
+						var parts = IO.FormattedIO.ReadLine().TrimEnd('\r', '\n').Split(';');
 						
 						// The zone is always taken from the last ';' field and rewritten into
 						// "zzz" form. "-4,0" becomes "-4:00" (the hour is negated to drop its
@@ -634,7 +634,7 @@ namespace AlvaZo.SSMS
 				{
 					// "%s" stops at the first whitespace, so the date reply must be one unbroken
 					// token.
-					IO.FormattedIO.Scanf("%s", out value);
+					IO.FormattedIO.Scanf("%s%*t", out value);
 
 					{
 						// The token must hold at least six comma-separated fields (year, month,
@@ -794,7 +794,7 @@ namespace AlvaZo.SSMS
 				{
 					// Same parsing rules as GetCalibDate: at least six comma-separated fields in
 					// one whitespace-free token, interpreted at the local offset.
-					IO.FormattedIO.Scanf("%s", out value);
+					IO.FormattedIO.Scanf("%s%*t", out value);
 
 					{
 						var offsetTime = value.Split(',');

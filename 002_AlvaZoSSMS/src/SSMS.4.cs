@@ -515,7 +515,7 @@ namespace AlvaZo.SSMS
 
                 // The name is inserted into the command text as given. It is sent in the same line
                 // as the *OPC? query that follows it.
-                IO.FormattedIO.PrintfAndFlush(":SENS%d:NAME %s;*OPC?;\n", module, name);
+                IO.FormattedIO.PrintfAndFlush(":SENS%d:NAME \"%s\";*OPC?;\n", module, name);
                 IO.FormattedIO.ReadLine();
                 PollInstrumentErrors();
             }
@@ -722,7 +722,7 @@ namespace AlvaZo.SSMS
                     throw new NotImplementedException();
                 }
 
-                IO.FormattedIO.PrintfAndFlush("SENS%d:NOT %s; *OPC?;\n", module, notes);
+                IO.FormattedIO.PrintfAndFlush("SENS%d:NOT \"%s\"; *OPC?;\n", module, notes);
                 IO.FormattedIO.ReadLine();
                 PollInstrumentErrors();
             }

@@ -941,7 +941,7 @@ namespace AlvaZo.SSMS
                     IO.FormattedIO.PrintfAndFlush(":SOUR%d:SCAL:DATE?;\n", module);
                     // %s stops at the first whitespace, so the date reply must arrive as a single
                     // token.
-                    IO.FormattedIO.Scanf("%s",
+                    IO.FormattedIO.Scanf("%s%*t",
                         out _rspClosure_0 // DateTimeOffset.ParseExact CoercionKind.Date 'yyyy,M,d;H,m,s'
                     );
                 } // End Send Command
@@ -953,10 +953,10 @@ namespace AlvaZo.SSMS
                 // fields or the indexing that follows throws IndexOutOfRangeException.
                 string[] array = response.Split(new char[] { ',' });
 
-                array[0].PadLeft(4, '0');
+                array[0] = array[0].PadLeft(4, '0');
 
                 for (int i = 1; i <= 5; ++i)
-                    array[i].PadLeft(2, '0');
+                    array[i] = array[i].PadLeft(2, '0');
 
                 string day = array[array.Length - 1];
 
@@ -1004,7 +1004,7 @@ namespace AlvaZo.SSMS
                 {
                     IO.FormattedIO.PrintfAndFlush(":SOUR%d:SCAL:TEMP?;\n", module);
                     // The temperature reply is parsed as a number.
-                    IO.FormattedIO.Scanf("%f",
+                    IO.FormattedIO.Scanf("%f%*t",
                         out _rspClosure_0 // CoerceToDouble()
                     );
                 } // End Send Command

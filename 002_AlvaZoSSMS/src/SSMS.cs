@@ -292,8 +292,9 @@ namespace AlvaZo.SSMS
 		private void TcpIpSocketBuild()
 		{
 			// The settings below apply to the raw socket session obtained from the shared IO
-			// object.
+			// object; a Tcp session that is not a raw socket (a TCPIP INSTR resource) gets none.
 			ITcpipSocketSession socket = this.IO as ITcpipSocketSession;
+			if (socket == null) return;
 			// Reads end when the termination character arrives. Without this a socket read ends
 			// only on a full buffer or on timeout.
 			socket.TerminationCharacterEnabled = true;
@@ -310,7 +311,9 @@ namespace AlvaZo.SSMS
 
 		private void SerialBuild()
 		{
+			// A session that is not a serial port (USB, GPIB) gets none of these settings.
 			ISerialSession serial = this.IO as ISerialSession;
+			if (serial == null) return;
 			// Both ends must run at 921600 baud; a mismatch garbles every exchange.
 			serial.BaudRate = 921600;
 			// Hardware RTS/CTS handshaking: the cable and the instrument must carry and honour

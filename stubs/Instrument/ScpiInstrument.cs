@@ -97,7 +97,7 @@ namespace InstrumentStandIn
 			List<string> answers = new List<string>();
 			lock (gate)
 			{
-				foreach (string part in line.Split(';'))
+				foreach (string part in Units(line))
 				{
 					string unit = part.Trim();
 					if (unit.Length == 0)
@@ -112,6 +112,23 @@ namespace InstrumentStandIn
 				}
 			}
 			return answers.Count > 0 ? string.Join(";", answers) : null;
+		}
+
+		/// <summary>Splits a line into message units at each ';' that stands outside a double-quoted string.</summary>
+		static IEnumerable<string> Units(string line)
+		{
+			int start = 0;
+			bool quoted = false;
+			for (int i = 0; i <= line.Length; i++)
+			{
+				if (i == line.Length || (line[i] == ';' && !quoted))
+				{
+					yield return line.Substring(start, i - start);
+					start = i + 1;
+				}
+				else if (line[i] == '"')
+					quoted = !quoted;
+			}
 		}
 
 		string Query(string header, string args)
@@ -154,7 +171,10 @@ namespace InstrumentStandIn
 					errors.Clear();
 					return;
 			}
-			// Any other command with a value is stored for its query; a bare command has nothing to store.
+			// Any other command with a value is stored for its query, a quoted string as its text; a bare
+			// command has nothing to store.
+			if (args.Length >= 2 && args[0] == '"' && args[args.Length - 1] == '"')
+				args = args.Substring(1, args.Length - 2);
 			if (args.Length > 0)
 				settings[header] = args;
 		}

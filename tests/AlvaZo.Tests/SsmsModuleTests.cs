@@ -76,16 +76,16 @@ namespace AlvaZo.Tests
 			source.SetShape(2, SourceShape.Square);
 			source.SetState(2, true);
 			source.SetGuard(2, false);
-			source.SetName(2, "Left arm");
-			source.SetNotes(2, "spare, recalibrate in May");
+			source.SetName(2, "Left; arm");
+			source.SetNotes(2, "spare; recalibrate in May");
 			Assert.Equal(100, source.GetFrequency(1));
 			Assert.Equal(250.5, source.GetFrequency(2));
 			Assert.Equal(Excitation.Voltage, source.GetMode(2));
 			Assert.Equal(SourceShape.Square, source.GetShape(2));
 			Assert.True(source.GetState(2));
 			Assert.False(source.GetGuard(2));
-			Assert.Equal("Left arm", source.GetName(2));
-			Assert.Equal("spare, recalibrate in May", source.GetNotes(2));
+			Assert.Equal("Left; arm", source.GetName(2));
+			Assert.Equal("spare; recalibrate in May", source.GetNotes(2));
 			source.Preset(2);
 
 			// Levels: the amplitude type is part of the header, so peak and RMS are kept apart.
@@ -232,7 +232,7 @@ namespace AlvaZo.Tests
 			measure.SetResistanceSource(2, SourceModule.S2);
 			measure.SetDarkMode(2, true);
 			measure.SetModuleIDState(2, false);
-			measure.SetName(2, "Probe B");
+			measure.SetName(2, "Probe; B");
 			Assert.Equal(MeasureMode.Current, measure.GetMode(2));
 			Assert.Equal(InputConfig.AB, measure.GetInputConfiguration(2));
 			Assert.Equal(Coupling.AC, measure.GetCoupling(2));
@@ -242,7 +242,7 @@ namespace AlvaZo.Tests
 			Assert.Equal("S2", measure.GetResistanceSource(2));
 			Assert.True(measure.GetDarkModeState(2));
 			Assert.False(measure.GetModuleIDState(2));
-			Assert.Equal("Probe B", measure.GetName(2));
+			Assert.Equal("Probe; B", measure.GetName(2));
 			measure.Preset(2);
 
 			// Ranges: fixed value, then auto (which leaves the fixed value as it was).

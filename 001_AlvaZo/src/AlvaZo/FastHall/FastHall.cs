@@ -82,9 +82,10 @@ namespace AlvaZo.FastHall
 		}
 		private void TcpIpSocketBuild()
 		{
-			// This cast matches the Tcp branch that calls it. A null result would fail on the next
-			// line.
+			// A Tcp session that is not a raw socket (a TCPIP INSTR resource) gets none of these
+			// settings.
 			ITcpipSocketSession TCPSocket = IO as ITcpipSocketSession;
+			if (TCPSocket == null) return;
 			TCPSocket.TerminationCharacterEnabled = true;
 			// Reads end at a line feed, matching the "\n" that ends every command this driver
 			// sends.
@@ -96,9 +97,10 @@ namespace AlvaZo.FastHall
 
 		private void SerialBuild()
 		{
-			// Reached for any non-TCP interface. If the session is not a serial session, the cast
-			// yields null and the next line throws.
+			// Reached for any non-TCP interface. A session that is not a serial port (USB, GPIB)
+			// gets none of these settings.
 			ISerialSession SerialPort = IO as ISerialSession;
+			if (SerialPort == null) return;
 
 			// The port must use the same fixed rate and RTS/CTS handshaking as the instrument.
 			SerialPort.BaudRate = 921600;
@@ -1685,8 +1687,8 @@ namespace AlvaZo.FastHall
 					DateTimeOffset remoteOffset = new DateTimeOffset(DateTime.Now);
 					IO.FormattedIO.PrintfAndFlush(":SYST:DATE?;:SYST:TIME?;:SYST:TZONE?\n");
 					// The reply is expected as "year,month,day;hour,minute,second;hours,minutes".
-					// Any newline left on the line is stripped before it is split.
-					string[] datetime = IO.FormattedIO.ReadLine().Replace(Environment.NewLine, "").Split(';');
+					// Any line end left on the line, "\n" or "\r\n", is stripped before it is split.
+					string[] datetime = IO.FormattedIO.ReadLine().TrimEnd('\r', '\n').Split(';');
 					// The last field is the zone offset as "hours,minutes". It is rewritten into
 					// the "+hh:mm" form that the "zzz" specifier parses. For example, "3,0"
 					// becomes "+03:00".
@@ -1884,7 +1886,7 @@ namespace AlvaZo.FastHall
 				// The arguments are positional, so their order must match the instrument's
 				// parameter list. Doubles go out with %0.15g to keep full precision without a
 				// fixed number of decimals.
-				IO.FormattedIO.PrintfAndFlush( ";FAST:STAR %s,%0.15g,%0.15g,%0.15g,%0.15g,%0.15g,%0.15g,%d,%0.15g,%0.15g,%d,%0.15g,%d,%0.15g;\n", excitationType, excitationValue, excitationRange, excitationmeasurementRange, measurementRange, complianceLimit, userDefinedFieldReadingInTesla, maxNumberOfSamples, resistivity, blankingTime, numberOfVoltageCompensationSamplesToAverage, sampleThickness, minimumHallVoltageSnr, samplingTime );
+				IO.FormattedIO.PrintfAndFlush( ":FAST:STAR %s,%0.15g,%0.15g,%0.15g,%0.15g,%0.15g,%0.15g,%d,%0.15g,%0.15g,%d,%0.15g,%d,%0.15g;\n", excitationType, excitationValue, excitationRange, excitationmeasurementRange, measurementRange, complianceLimit, userDefinedFieldReadingInTesla, maxNumberOfSamples, resistivity, blankingTime, numberOfVoltageCompensationSamplesToAverage, sampleThickness, minimumHallVoltageSnr, samplingTime );
 				PollInstrumentErrors();
 			}
 		}
@@ -1912,7 +1914,7 @@ namespace AlvaZo.FastHall
 					throw new NotImplementedException();
 				// AUTO and DEF fill the positions of the omitted arguments so the remaining values
 				// stay in their places in the positional list.
-				IO.FormattedIO.PrintfAndFlush( ";FAST:STAR %s,%0.15g,AUTO,AUTO,AUTO,%0.15g,%0.15g,DEF,DEF,DEF,DEF,DEF,DEF,DEF;\n", excitationType, excitationValue, complianceLimit, userDefinedFieldReadingInTesla );
+				IO.FormattedIO.PrintfAndFlush( ":FAST:STAR %s,%0.15g,AUTO,AUTO,AUTO,%0.15g,%0.15g,DEF,DEF,DEF,DEF,DEF,DEF,DEF;\n", excitationType, excitationValue, complianceLimit, userDefinedFieldReadingInTesla );
 				PollInstrumentErrors();
 			}
 		}
