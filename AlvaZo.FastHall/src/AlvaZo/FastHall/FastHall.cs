@@ -875,7 +875,7 @@ namespace AlvaZo.FastHall
 					IO.FormattedIO.PrintfAndFlush( "*ESE?;\n" );
 					// %d reads the integer and %*t discards the rest of the line through the
 					// terminator, keeping the buffer aligned for the next query.
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -934,7 +934,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( "*ESR?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -976,7 +976,7 @@ namespace AlvaZo.FastHall
 						return returnValue;
 					}
 					IO.FormattedIO.PrintfAndFlush( "*SRE?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -1030,7 +1030,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( "*STB?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -1065,7 +1065,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( "*TST?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -1448,7 +1448,7 @@ namespace AlvaZo.FastHall
 					IO.FormattedIO.PrintfAndFlush( ":SYST:AUTODATETIME?;\n" );
 					// The whole line up to the newline is read and converted to bool by the
 					// formatted I/O.
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 Boolean token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -1525,7 +1525,7 @@ namespace AlvaZo.FastHall
 						return returnValue;
 					}
 					IO.FormattedIO.PrintfAndFlush( ":SYST:KLOC?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 Boolean token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -1577,7 +1577,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( ":SYST:VERS?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -1701,7 +1701,7 @@ namespace AlvaZo.FastHall
 					// Only the first three fields are joined back together. Parsing uses the
 					// invariant culture, so the result does not depend on the host's regional
 					// settings.
-					returnValue = DateTimeOffset.ParseExact(String.Join(";", new string[] { datetime[0], datetime[1], datetime[2] }), "yyyy,M,d;H,m,s;zzz", CultureInfo.InvariantCulture); //option #1 date 
+					returnValue = DateTimeOffset.ParseExact(String.Join(";", new string[] { datetime[0], datetime[1], datetime[2] }), "yyyy,M,d;H,m,s;zzz", CultureInfo.InvariantCulture);
 					PollInstrumentErrors();
 				}
 
@@ -1727,7 +1727,7 @@ namespace AlvaZo.FastHall
 					// and -00:30 as "-0,30".
 					// The *OPC? appended at the end makes the instrument reply once all three
 					// settings are applied.
-					IO.FormattedIO.PrintfAndFlush( ":SYST:DATE %d,%d,%d;:SYST:TIME %d,%d,%d;:SYST:TZONE %s,%d;*OPC?;\n", value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, (value.Offset < TimeSpan.Zero ? "-" : "") + Math.Abs(value.Offset.Hours), Math.Abs(value.Offset.Minutes) ); //option #1 date
+					IO.FormattedIO.PrintfAndFlush( ":SYST:DATE %d,%d,%d;:SYST:TIME %d,%d,%d;:SYST:TZONE %s,%d;*OPC?;\n", value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, (value.Offset < TimeSpan.Zero ? "-" : "") + Math.Abs(value.Offset.Hours), Math.Abs(value.Offset.Minutes) );
 					IO.FormattedIO.ReadLine(); //empty the *OPC?
 					PollInstrumentErrors();
 				}
@@ -1817,7 +1817,7 @@ namespace AlvaZo.FastHall
 					}
 					bool __cacheTempRecord = false;
 					IO.FormattedIO.PrintfAndFlush( ":FAST:RUNN?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 Boolean token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -2107,7 +2107,7 @@ namespace AlvaZo.FastHall
 					}
 					bool __cacheTempRecord = false;
 					IO.FormattedIO.PrintfAndFlush( ":CCH:RUNN?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 Boolean token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -2275,7 +2275,7 @@ namespace AlvaZo.FastHall
 					IO.FormattedIO.PrintfAndFlush( ":ANAL:INP:FUNC?;\n" );
 					// The reply token is read and mapped onto the enum, so it has to match a
 					// member name.
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -2307,7 +2307,7 @@ namespace AlvaZo.FastHall
 					}
 					double __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( ":ANAL:INP?;\n" );
-					IO.FormattedIO.Scanf( "%f%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%f%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -2360,7 +2360,7 @@ namespace AlvaZo.FastHall
 					}
 					AOFunction __cacheTempRecord = AOFunction.NONE;
 					IO.FormattedIO.PrintfAndFlush( ":ANAL:OUTP:FUNC?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -2393,7 +2393,7 @@ namespace AlvaZo.FastHall
 						return returnValue;
 					}
 					IO.FormattedIO.PrintfAndFlush( ":ANAL:OUTP:SETT?;\n" );
-					IO.FormattedIO.Scanf( "%f%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%f%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -2522,7 +2522,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":CCH:RES:JSON:ALL?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -2554,7 +2554,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":CCH:RES:JSON:ALL:SUB? %d,%d;\n", startIndex, length );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -2587,7 +2587,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":CCH:RES:JSON:DATA? %d,%d,%d;\n", contactPoint1, contactPoint2, curvePoint );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -2616,7 +2616,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":CCH:RES:JSON?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -2646,7 +2646,7 @@ namespace AlvaZo.FastHall
 					string __cacheTempRecord;
 					// This query has no leading colon, unlike the others in this group.
 					IO.FormattedIO.PrintfAndFlush( "CCH:RES:JSON:DIAG?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -2851,7 +2851,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( ":DIG:IDAT?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -2893,7 +2893,7 @@ namespace AlvaZo.FastHall
 						return returnValue;
 					}
 					IO.FormattedIO.PrintfAndFlush( ":DIG:OSET?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -2951,7 +2951,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":FAST:RES:JSON:ALL?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -2982,7 +2982,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":FAST:RES:JSON:ALL:SUB? %d,%d;\n", startIndex, length );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3012,7 +3012,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":FAST:RES:JSON:DATA? %d;\n", sampleIndex );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3041,7 +3041,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":FAST:RES:JSON?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3079,7 +3079,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":FWIR:RES:JSON:ALL?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3110,7 +3110,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":FWIR:RES:JSON:ALL:SUB? %d,%d;\n", startIndex, length );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3139,7 +3139,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":FWIR:RES:JSON?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3275,7 +3275,7 @@ namespace AlvaZo.FastHall
 					}
 					bool __cacheTempRecord = false;
 					IO.FormattedIO.PrintfAndFlush( ":FWIR:RUNN?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 Boolean token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -3500,7 +3500,7 @@ namespace AlvaZo.FastHall
 					}
 					bool __cacheTempRecord = false;
 					IO.FormattedIO.PrintfAndFlush( ":HAL:RUNN?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 Boolean token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -3538,7 +3538,7 @@ namespace AlvaZo.FastHall
 					}
 					bool __cacheTempRecord = false;
 					IO.FormattedIO.PrintfAndFlush( ":HAL:WAIT?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 Boolean token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -3698,7 +3698,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":HAL:RES:JSON:ALL?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3727,7 +3727,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":HAL:RES:JSON:ALL:SUB? %d,%d;\n", startIndex, length );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3757,7 +3757,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":HAL:RES:JSON:DATA? %d;\n", sampleIndex );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3788,7 +3788,7 @@ namespace AlvaZo.FastHall
 					string __cacheTempRecord;
 					// The leading 0 is a fixed first argument; only the geometry flag varies.
 					IO.FormattedIO.PrintfAndFlush( ":HAL:RES:JSON? 0,%s;\n", includeGeometries );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -3969,7 +3969,7 @@ namespace AlvaZo.FastHall
 					}
 					bool __cacheTempRecord = false;
 					IO.FormattedIO.PrintfAndFlush( ":RES:RUNN?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 Boolean token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4075,7 +4075,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":RES:RES:JSON:ALL?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -4104,7 +4104,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":RES:RES:JSON:ALL:SUB? %d,%d;\n", startIndex, length );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -4134,7 +4134,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":RES:RES:JSON:DATA? %d;\n", sampleIndex );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -4163,7 +4163,7 @@ namespace AlvaZo.FastHall
 				{
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":RES:RES:JSON?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();
@@ -4396,7 +4396,7 @@ namespace AlvaZo.FastHall
 						return returnValue;
 					}
 					IO.FormattedIO.PrintfAndFlush( ":SYST:BEEP:VOL?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4492,7 +4492,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( ":STAT:OPER:COND?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4554,7 +4554,7 @@ namespace AlvaZo.FastHall
 						return returnValue;
 					}
 					IO.FormattedIO.PrintfAndFlush( ":STAT:OPER:ENAB?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4611,7 +4611,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( ":STAT:OPER?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4706,7 +4706,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( ":STAT:QUES:COND?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4748,7 +4748,7 @@ namespace AlvaZo.FastHall
 						return returnValue;
 					}
 					IO.FormattedIO.PrintfAndFlush( ":STAT:QUES:ENAB?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4803,7 +4803,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( ":STAT:QUES?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4879,7 +4879,7 @@ namespace AlvaZo.FastHall
 					string __cacheTempRecord;
 					IO.FormattedIO.PrintfAndFlush( ":SYST:ERR:ALL?;\n" );
 					// Reading all entries empties the queue.
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4915,7 +4915,7 @@ namespace AlvaZo.FastHall
 					}
 					int __cacheTempRecord = 0;
 					IO.FormattedIO.PrintfAndFlush( ":SYST:ERR:COUNT?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4954,7 +4954,7 @@ namespace AlvaZo.FastHall
 					IO.FormattedIO.PrintfAndFlush( ":SYST:ERR?;\n" );
 					// Each read removes the oldest entry from the instrument's queue, so a second
 					// read returns the next entry.
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -4997,18 +4997,18 @@ namespace AlvaZo.FastHall
 				// The excitation token arrives in upper case, for example "CURR". Enum.Parse here
 				// is case-sensitive, so the token is reshaped to "Curr" (first letter upper, rest
 				// lower) to match the enum member's casing.
-				string datad = datastring[6].ToLower();
-				// An empty field at this position makes datad[0] throw IndexOutOfRangeException.
-				char datac = char.ToUpper(datad[0]);
-				datad = datac + datad.Substring(1);
-				datastring[6] = datad;
+				string excitationToken = datastring[6].ToLower();
+				// An empty field at this position makes excitationToken[0] throw IndexOutOfRangeException.
+				char firstLetter = char.ToUpper(excitationToken[0]);
+				excitationToken = firstLetter + excitationToken.Substring(1);
+				datastring[6] = excitationToken;
 				returnValue.StartDateTime = datastring[0]; 
 				returnValue.DurationInSeconds = Convert.ToDouble(datastring[1]); 
 				returnValue.ContactPairPoint1 = Convert.ToInt32(datastring[2]); 
 				returnValue.ContactPairPoint2 = Convert.ToInt32(datastring[3]); 
 				returnValue.ContactPairPoint3 = Convert.ToInt32(datastring[4]); 
 				returnValue.ContactPairPoint4 = Convert.ToInt32(datastring[5]); 
-				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[6]); //option #1 12 token
+				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[6]);
 				returnValue.ExcitationValue = Convert.ToDouble(datastring[7]); 
 				returnValue.ExcitationRange = Convert.ToDouble(datastring[8]); 
 				returnValue.MeasurementRange = Convert.ToDouble(datastring[9]); 
@@ -5065,11 +5065,11 @@ namespace AlvaZo.FastHall
 				returnValue = new CCData();
 				// Here the excitation token is the first field. It gets the same case rewrite so
 				// Enum.Parse matches the member name.
-				string datad = datastring[0].ToLower();
-				char datac = char.ToUpper(datad[0]);
-				datad = datac + datad.Substring(1);
-				datastring[0] = datad;
-				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[0]); //option #1 7 
+				string excitationToken = datastring[0].ToLower();
+				char firstLetter = char.ToUpper(excitationToken[0]);
+				excitationToken = firstLetter + excitationToken.Substring(1);
+				datastring[0] = excitationToken;
+				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[0]);
 				returnValue.ExcitationValue = Convert.ToDouble(datastring[1]); 
 				returnValue.Voltage = Convert.ToDouble(datastring[2]); 
 				returnValue.Current = Convert.ToDouble(datastring[3]); 
@@ -5103,7 +5103,7 @@ namespace AlvaZo.FastHall
 				// five numbers.
 				returnValue = new CCASetup()
 			    {
-					AutoEnabled = Convert.ToBoolean(Convert.ToInt16(datastring[0])), //option #1 6 
+					AutoEnabled = Convert.ToBoolean(Convert.ToInt16(datastring[0])),
 					MaxCurrent = Convert.ToDouble(datastring[1]),  
 					MaxVoltage = Convert.ToDouble(datastring[2]),  
 					MaxPoints = Convert.ToDouble(datastring[3]),  
@@ -5137,13 +5137,13 @@ namespace AlvaZo.FastHall
 				string[] datastring = IO.FormattedIO.ReadLine().Replace(Environment.NewLine, "").Split(',');
 				returnValue = new CCSummary();
 				// In the C-SWEEP summary the excitation token is the third field.
-				string datad = datastring[2].ToLower();
-				char datac = char.ToUpper(datad[0]);
-				datad = datac + datad.Substring(1);
-				datastring[2] = datad;
+				string excitationToken = datastring[2].ToLower();
+				char firstLetter = char.ToUpper(excitationToken[0]);
+				excitationToken = firstLetter + excitationToken.Substring(1);
+				datastring[2] = excitationToken;
 				returnValue.StartDateTime = datastring[0]; 
 				returnValue.DurationInSeconds = Convert.ToDouble(datastring[1]); 
-				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[2]); //option #1 36 token
+				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[2]);
 				returnValue.ExcitationValueStart = Convert.ToDouble(datastring[3]); 
 				returnValue.ExcitationValueEnd = Convert.ToDouble(datastring[4]); 
 				returnValue.ExcitationRange = Convert.ToDouble(datastring[5]); 
@@ -5222,7 +5222,7 @@ namespace AlvaZo.FastHall
 					HallVoltageInVolts = Convert.ToDouble(datastring[0]), 
 					HallCoefficientInMetersCubedPerCoulomb = Convert.ToDouble(datastring[1]), 
 					SheetHallCoefficientInMetersSquaredPerCoulomb = Convert.ToDouble(datastring[2]), 
-					CarrierType = (Carrier)Enum.Parse(typeof(Carrier), datastring[3]), //option #1 6 
+					CarrierType = (Carrier)Enum.Parse(typeof(Carrier), datastring[3]),
 					CarrierConcentrationPerMetersCubed = Convert.ToDouble(datastring[4]),  
 					SheetCarrierConcentrationPerMetersSquared = Convert.ToDouble(datastring[5]),  
 					MobilityInMetersSquaredPerVoltSecond = Convert.ToDouble(datastring[6]),  
@@ -5302,13 +5302,13 @@ namespace AlvaZo.FastHall
 				returnValue = new FHSummary();
 				// In the FAST*H summary the excitation token is the third field and the carrier
 				// token is field 19; only the excitation token gets the case rewrite.
-				string datad = datastring[2].ToLower();
-				char datac = char.ToUpper(datad[0]);
-				datad = datac + datad.Substring(1);
-				datastring[2] = datad;
+				string excitationToken = datastring[2].ToLower();
+				char firstLetter = char.ToUpper(excitationToken[0]);
+				excitationToken = firstLetter + excitationToken.Substring(1);
+				datastring[2] = excitationToken;
 				returnValue.StartDateTime = datastring[0]; 
 				returnValue.DurationInSeconds = Convert.ToDouble(datastring[1]); 
-				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[2]); //option #1 26 token
+				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[2]);
 				returnValue.ExcitationValue = Convert.ToDouble(datastring[3]); 
 				returnValue.ExcitationRange = Convert.ToDouble(datastring[4]); 
 				returnValue.ExcitationMeasurementRange = Convert.ToDouble(datastring[5]); 
@@ -5369,7 +5369,7 @@ namespace AlvaZo.FastHall
 					IO.FormattedIO.PrintfAndFlush( ":FAST:RES:POIN?;\n" );
 					// This returns the number of stored result points; valid sample indexes for
 					// Data and Raw follow from it.
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -5415,7 +5415,7 @@ namespace AlvaZo.FastHall
 					CurrentAverage = Convert.ToDouble(datastring[3]),  
 					GeometryCCurrentAverage = Convert.ToDouble(datastring[4]),  
 					GeometryDCurrentAverage = Convert.ToDouble(datastring[5]), 
-					CarrierType = (Carrier)Enum.Parse(typeof(Carrier), datastring[6]), //option #1 10 token
+					CarrierType = (Carrier)Enum.Parse(typeof(Carrier), datastring[6]),
 				};
 				PollInstrumentErrors();
 			}
@@ -5455,7 +5455,7 @@ namespace AlvaZo.FastHall
 					PositiveFieldConfigurationNegativeExcitationVoltage = Convert.ToDouble(datastring[2]), 
 					PositiveFieldConfigurationPositiveExcitationCurrent = Convert.ToDouble(datastring[3]), 
 					PositiveFieldConfigurationPositiveExcitationSetpoint = Convert.ToDouble(datastring[4]), 
-					PositiveFieldConfigurationPositiveExcitationVoltage = Convert.ToDouble(datastring[5]), //option #1 6 token
+					PositiveFieldConfigurationPositiveExcitationVoltage = Convert.ToDouble(datastring[5]),
 				};
 				// The negative-field values follow only when the reply has more than six fields.
 				// Otherwise those members stay at their default values.
@@ -5496,13 +5496,13 @@ namespace AlvaZo.FastHall
 				returnValue = new DCSummary();
 				// In the DC Hall summary the excitation token is the third field, and the carrier
 				// token at field 23 is parsed without a case rewrite.
-				string datad = datastring[2].ToLower();
-				char datac = char.ToUpper(datad[0]);
-				datad = datac + datad.Substring(1);
-				datastring[2] = datad;
+				string excitationToken = datastring[2].ToLower();
+				char firstLetter = char.ToUpper(excitationToken[0]);
+				excitationToken = firstLetter + excitationToken.Substring(1);
+				datastring[2] = excitationToken;
 				returnValue.StartDateTime = datastring[0]; 
 				returnValue.DurationInSeconds = Convert.ToDouble(datastring[1]); 
-				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[2]); //option #1 23 token
+				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[2]);
 				returnValue.ExcitationValue = Convert.ToDouble(datastring[3]); 
 				returnValue.ExcitationRange = Convert.ToDouble(datastring[4]); 
 				returnValue.ExcitationMeasurementRange = Convert.ToDouble(datastring[5]); 
@@ -5564,7 +5564,7 @@ namespace AlvaZo.FastHall
 					// This query has no leading colon and no ';' before the newline, unlike its
 					// neighbours.
 					IO.FormattedIO.PrintfAndFlush( "HAL:RES:POIN?\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -5677,13 +5677,13 @@ namespace AlvaZo.FastHall
 				string[] datastring = IO.FormattedIO.ReadLine().Replace(Environment.NewLine, "").Split(',');
 				returnValue = new RESSummary();
 				// In the resistivity summary the excitation token is the third field.
-				string datad = datastring[2].ToLower();
-				char datac = char.ToUpper(datad[0]);
-				datad = datac + datad.Substring(1);
-				datastring[2] = datad;
+				string excitationToken = datastring[2].ToLower();
+				char firstLetter = char.ToUpper(excitationToken[0]);
+				excitationToken = firstLetter + excitationToken.Substring(1);
+				datastring[2] = excitationToken;
 				returnValue.StartDateTime = datastring[0]; 
 				returnValue.DurationInSeconds = Convert.ToDouble(datastring[1]); 
-				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[2]); //option #1 27 token
+				returnValue.ExcitationType = (ExcitationType)Enum.Parse(typeof(ExcitationType), datastring[2]);
 				returnValue.ExcitationValue = Convert.ToDouble(datastring[3]); 
 				returnValue.ExcitationRange = Convert.ToDouble(datastring[4]); 
 				returnValue.ExcitationMeasurementRange = Convert.ToDouble(datastring[5]); 
@@ -5738,7 +5738,7 @@ namespace AlvaZo.FastHall
 						return returnValue;
 					}
 					IO.FormattedIO.PrintfAndFlush( ":RES:RES:POIN?;\n" );
-					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord ); //option #1 token
+					IO.FormattedIO.Scanf( "%d%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -5832,7 +5832,7 @@ namespace AlvaZo.FastHall
 					}
 					bool __cacheTempRecord = false;
 					IO.FormattedIO.PrintfAndFlush( ":CCH:BLANK:RUNN?;\n" );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 Boolean token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 					PollInstrumentErrors();
 				}
@@ -5901,7 +5901,7 @@ namespace AlvaZo.FastHall
 					string __cacheTempRecord;
 					// The bool is formatted with %s and sent as its text form.
 					IO.FormattedIO.PrintfAndFlush( ":CCH:BLANK:RES:JSON? %s;\n", pretty );
-					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord ); //option #1 string token
+					IO.FormattedIO.Scanf( "%[^\n]%*t",out __cacheTempRecord );
 					returnValue = __cacheTempRecord;
 				}
 				PollInstrumentErrors();

@@ -890,8 +890,8 @@ namespace AlvaZo.SSMS
 						// Joining the boxed enum and int calls ToString on each, so the source
 						// goes out as its member name and the module as a decimal number. This is
 						// the same pair format the getter parses.
-						string module = String.Join(",", new object[] { value[i].DataSource, value[i].Module });
-						configData = configData + module + ",";
+						string pair = String.Join(",", new object[] { value[i].DataSource, value[i].Module });
+						configData = configData + pair + ",";
 					}
 					// Drops the trailing comma the loop leaves, so "X,1,Y,2," becomes "X,1,Y,2".
 					// An empty array leaves the string empty, and Remove(-1, 1) then throws
@@ -1073,8 +1073,8 @@ namespace AlvaZo.SSMS
                 string data = "";
                 for (int i = 0; i < elements.Length; i++)
                 {
-                    string module = String.Join(",", new object[] { elements[i].DataSource, elements[i].Module });
-                    data = data + module + ",";
+                    string pair = String.Join(",", new object[] { elements[i].DataSource, elements[i].Module });
+                    data = data + pair + ",";
                 }
                 // As in the Elements setter, this strips the trailing comma. An empty array makes
                 // Remove throw ArgumentOutOfRangeException before the READ? command is sent.

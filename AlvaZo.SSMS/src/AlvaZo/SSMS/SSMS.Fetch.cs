@@ -341,11 +341,11 @@ namespace AlvaZo.SSMS {
 
             using (this.AcquireLock())
             {
-                // Module holds the whole comma-separated argument list, not a single module, and
-                // DataSource receives the reply.
-                string Module;
+                // arguments collects the comma-separated argument list, and DataSource receives the
+                // reply.
+                string arguments;
                 string DataSource;
-                string Elements_item;
+                string pair;
                 
                 this.CheckDisposed();
 
@@ -358,26 +358,26 @@ namespace AlvaZo.SSMS {
                     throw new NotImplementedException();
                 }
 
-                Module = "";
+                arguments = "";
 
                 for (int i = 0; i < elements.Length; ++i)
                 {
                     // Each element contributes its DataSource first, then its Module. For example,
                     // elements (d1, m1) and (d2, m2) build "d1,m1,d2,m2," before the final comma
                     // is removed.
-                    Elements_item = string.Join(",", elements[i].DataSource, elements[i].Module);
+                    pair = string.Join(",", elements[i].DataSource, elements[i].Module);
 
-                    Module = Module +
-                        Elements_item +
+                    arguments = arguments +
+                        pair +
                         ",";
                 }
 
                 // Drops the comma that the loop adds after every pair. An empty array leaves
-                // Module as "", so Remove(-1, 1) throws ArgumentOutOfRangeException before
+                // arguments as "", so Remove(-1, 1) throws ArgumentOutOfRangeException before
                 // anything is sent.
-                Module = Module.Remove(Module.Length - 1, 1);
+                arguments = arguments.Remove(arguments.Length - 1, 1);
 
-                this.IO.FormattedIO.PrintfAndFlush(":FETC? %s;\n", Module);
+                this.IO.FormattedIO.PrintfAndFlush(":FETC? %s;\n", arguments);
 
                 // %s stops at the first whitespace and %*t discards the rest of the response, so
                 // only the first token of the reply is returned, unparsed.

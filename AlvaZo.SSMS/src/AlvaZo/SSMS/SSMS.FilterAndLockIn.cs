@@ -104,16 +104,16 @@ namespace AlvaZo.SSMS {
                             autoRange});
                     // This reply is consumed for the same reason as in the other setters, so the
                     // later poll and the next query start from an empty buffer.
-                    string str0;
-                    str0 = IO.FormattedIO.ReadLine();
+                    string str;
+                    str = IO.FormattedIO.ReadLine();
                 } else {
                     IO.FormattedIO.PrintfAndFlush(
                             ":SENSe%d:CURRent:RANGe %0.15g;*OPC?;\n",
                             new object[] {
                             module,
                             currentRange});
-                    string str1;
-                    str1 = IO.FormattedIO.ReadLine();
+                    string str;
+                    str = IO.FormattedIO.ReadLine();
                 }
                 // One error poll covers whichever branch ran, after that branch's *OPC? reply has
                 // been read.
@@ -531,8 +531,8 @@ namespace AlvaZo.SSMS {
                             ":SENSe%d:LIA:DPHase:AUTO;*OPC?;\n",
                             new object[] {
                             module});
-                    string str0;
-                    str0 = IO.FormattedIO.ReadLine();
+                    string str;
+                    str = IO.FormattedIO.ReadLine();
                 } else {
                     // A manual phase is sent with up to 15 significant digits; 45 goes out as 45.
                     IO.FormattedIO.PrintfAndFlush(
@@ -540,8 +540,8 @@ namespace AlvaZo.SSMS {
                             new object[] {
                             module,
                             phase});
-                    string str1;
-                    str1 = IO.FormattedIO.ReadLine();
+                    string str;
+                    str = IO.FormattedIO.ReadLine();
                 }
                 // One poll after either branch, once its *OPC? reply has been consumed.
                 PollInstrumentErrors();

@@ -224,7 +224,7 @@ namespace AlvaZo.SSMS
 
                     // The same object implements every sub-interface, so the returned view shares
                     // this instance's session, lock and disposed state.
-                    return (ISSMSMeasureBias)this;
+                    return this;
                 }
             }
         }
@@ -320,7 +320,7 @@ namespace AlvaZo.SSMS
                 {
                     CheckDisposed();
 
-                    return (ISSMSMeasureCurrent)this;
+                    return this;
                 }
             }
         }
@@ -335,7 +335,7 @@ namespace AlvaZo.SSMS
                 {
                     CheckDisposed();
 
-                    return (ISSMSMeasureFilter)this;
+                    return this;
                 }
             }
         }
@@ -411,7 +411,7 @@ namespace AlvaZo.SSMS
                 {
                     CheckDisposed();
 
-                    return (ISSMSMeasureLIA)this;
+                    return this;
                 }
             }
         }
@@ -574,7 +574,7 @@ namespace AlvaZo.SSMS
                 {
                     CheckDisposed();
 
-                    return (ISSMSMeasureSelfCalib)this;
+                    return this;
                 }
             }
         }
@@ -609,7 +609,7 @@ namespace AlvaZo.SSMS
                 {
                     CheckDisposed();
 
-                    return (ISSMSMeasureVoltage)this;
+                    return this;
                 }
             }
         }
@@ -884,7 +884,7 @@ namespace AlvaZo.SSMS
                 {
                     CheckDisposed();
 
-                    return (ISSMSMeasureStatistics)this;
+                    return this;
                 }
             }
         }

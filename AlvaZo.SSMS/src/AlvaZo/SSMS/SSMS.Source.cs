@@ -24,11 +24,11 @@ namespace AlvaZo.SSMS
 		DateTimeOffset ISSMSMeasureSelfCalib.GetDate(int module)
 		{
 			DateTimeOffset retValue;
-			string tempXIvi0001;
+			string reply;
 			string[] list;
 			string lastItem;
-			string str1;
-			string str2;
+			string datePart;
+			string timePart;
 			int loopIndex;
 			// Define the value that will be returned from this function.
 			DateTimeOffset returnValue_businessObject_Nullable;
@@ -49,24 +49,24 @@ namespace AlvaZo.SSMS
 				retValue = DateTime.Now;
 				// Get commands to VISA session.
 				IO.FormattedIO.PrintfAndFlush(":SENS%d:SCAL:DATE?;\n", new object[] { module });
-				IO.FormattedIO.Scanf<string>("%s%*t", out tempXIvi0001);
-				Console.WriteLine(tempXIvi0001);
+				IO.FormattedIO.Scanf<string>("%s%*t", out reply);
+				Console.WriteLine(reply);
 				// Indices 0 to 5 are read from this array, so a reply with fewer than six
 				// comma-separated fields throws IndexOutOfRangeException before any parse. Fields
 				// past the sixth do not take part in the parse.
-				list = tempXIvi0001.Split(',');
+				list = reply.Split(',');
 				for (loopIndex = 1; loopIndex <= 5; loopIndex++)
 					list[loopIndex] = list[loopIndex].PadLeft(2, '0');
 				lastItem = list[list.Length-1];
-				str1 = string.Join(",", list[0], list[1], list[2]);
-				str2 = string.Join(",", list[3], list[4], list[5]);
+				datePart = string.Join(",", list[0], list[1], list[2]);
+				timePart = string.Join(",", list[3], list[4], list[5]);
 				// The six reply fields are regrouped as "year,month,day;hour,minute,second" so one
 				// exact pattern can parse them. The single-letter M, d, H, m and s specifiers
 				// accept one or two digits, so a field of 4 and a field of 04 parse alike. The
 				// string carries no offset, so the result takes the local machine's offset. A
 				// non-numeric or out-of-range field, such as month 13, makes ParseExact throw
 				// FormatException.
-				retValue = DateTimeOffset.ParseExact(string.Join(";", str1, str2), "yyyy,M,d;H,m,s", CultureInfo.InvariantCulture);
+				retValue = DateTimeOffset.ParseExact(string.Join(";", datePart, timePart), "yyyy,M,d;H,m,s", CultureInfo.InvariantCulture);
 				returnValue_businessObject_Nullable = retValue;
 				// Poll for instrument events.
 				PollInstrumentErrors();

@@ -164,26 +164,24 @@ namespace AlvaZo.SSMS
 				  throw new NotImplementedException ();	
 				}
 
-				var t = "";
+				var data = "";
 				for(int i = 0; i < elements.Length; i++)
 				{
 					// string.Join uses the ToString text of DataSource and Module, so that text is
 					// exactly what the instrument receives.
-					var a = string.Join(",",new  object[] { elements[i].DataSource, elements[i].Module });
-					t = t + a + ",";
+					var pair = string.Join(",",new  object[] { elements[i].DataSource, elements[i].Module });
+					data = data + pair + ",";
 				}
-				// Drops the trailing comma. An empty array leaves t empty, and Remove(-1, 1) then
+				// Drops the trailing comma. An empty array leaves data empty, and Remove(-1, 1) then
 				// throws ArgumentOutOfRangeException.
-				t = t.Remove(t.Length-1,1);
+				data = data.Remove(data.Length-1,1);
 				string value;
-				IO.FormattedIO.PrintfAndFlush (":STAT:MMAX? %s;\n", t);
+				IO.FormattedIO.PrintfAndFlush (":STAT:MMAX? %s;\n", data);
 				// %*t reads and discards the rest of the response up to the termination character,
 				// so no leftover bytes reach the next query.
 				IO.FormattedIO.Scanf("%s%*t", out value);
-				var value2 =  value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -209,10 +207,8 @@ namespace AlvaZo.SSMS
 				// %f parses the reply as a floating-point number, and %*t then discards anything
 				// left before the terminator.
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -231,10 +227,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MIN:SENS%d:RMS?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -253,10 +247,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MIN:SENS%d:PTP?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -275,10 +267,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MIN:SENS%d:PPE?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 =  value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -297,10 +287,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MIN:SENS%d:NPE?;\n",module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -319,10 +307,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MIN:SENS%d:LIA:X?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -341,10 +327,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MIN:SENS%d:LIA:Y?;\n",module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -363,10 +347,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MIN:SENS%d:LIA:R?;\n",module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 =  value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -385,10 +367,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MIN:SENS%d:LIA:THET?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 =  value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -410,10 +390,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MAX:SENS%d:DC?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 =  value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -432,10 +410,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MAX:SENS%d:LIA:R?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -454,10 +430,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MAX:SENS%d:LIA:THET?;\n",module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -476,10 +450,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MAX:SENS%d:LIA:X?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -498,10 +470,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MAX:SENS%d:LIA:Y?;\n",module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 =  value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -520,10 +490,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MAX:SENS%d:NPE?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -542,10 +510,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MAX:SENS%d:PPE?;\n",module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -564,10 +530,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MAX:SENS%d:PTP?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 
@@ -586,10 +550,8 @@ namespace AlvaZo.SSMS
 				double value;
 				IO.FormattedIO.PrintfAndFlush (":STAT:MAX:SENS%d:RMS?;\n", module);
 				IO.FormattedIO.Scanf("%f%*t", out value);
-				var value2 = value;
-				var value3 = value2;
 				PollInstrumentErrors ();
-				return value3;
+				return value;
 			}
 		}
 

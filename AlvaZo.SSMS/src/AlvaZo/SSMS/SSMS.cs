@@ -321,7 +321,7 @@ namespace AlvaZo.SSMS
 			serial.FlowControl = SerialFlowControlModes.RtsCts;
 		}
 
-		#region OverridedMethods
+		#region Overridden Methods
 
 		/// <summary>
 		///    Cleanup unmanaged resources.
@@ -330,7 +330,7 @@ namespace AlvaZo.SSMS
 		{
 		}
 
-		#endregion OverridedMethods
+		#endregion Overridden Methods
 
 		#region Implements IIviDriver
 
@@ -1110,17 +1110,15 @@ namespace AlvaZo.SSMS
 					object ivi_cacheValue;
 					if (base.Session.InitOptions.SimulationEnabled)
 					{
-						int ivi_cacheReturnValue_1;
-						int ivi_returnValue_2;
+						int ivi_simulatedValue;
 						// LastValue simulation: this returns what the setter last stored, or 0
 						// when nothing has been written in this session.
 						if (GetCacheValue(out ivi_cacheValue))
-							ivi_cacheReturnValue_1 = (int)ivi_cacheValue;
-						else ivi_cacheReturnValue_1 = global::System.Convert.ToInt32("0");
-						ivi_returnValue_2 = ivi_cacheReturnValue_1;
+							ivi_simulatedValue = (int)ivi_cacheValue;
+						else ivi_simulatedValue = global::System.Convert.ToInt32("0");
 						// Errors are polled in simulation too, so both paths end the same way.
 						PollInstrumentErrors();
-						return ivi_returnValue_2;
+						return ivi_simulatedValue;
 					}
 					int ivi_returnValue;
 					this.IO.FormattedIO.PrintfAndFlush("*ESE?;\n");
@@ -1173,9 +1171,9 @@ namespace AlvaZo.SSMS
 					{
 						// ConstantValue simulation: this always returns 0, whatever was written to
 						// any register before.
-						int ivi_returnValue_77 = global::System.Convert.ToInt32("0");
+						int ivi_simulatedValue = global::System.Convert.ToInt32("0");
 						PollInstrumentErrors();
-						return ivi_returnValue_77;
+						return ivi_simulatedValue;
 					}
 					int ivi_returnValue;
 					// Under IEEE 488.2, *ESR? also clears the Standard Event Status Register. Two
@@ -1206,15 +1204,13 @@ namespace AlvaZo.SSMS
 					object ivi_cacheValue;
 					if (base.Session.InitOptions.SimulationEnabled)
 					{
-						int ivi_cacheReturnValue_97;
-						int ivi_returnValue_98;
+						int ivi_simulatedValue;
 						// Same LastValue rule as ESE: last written value, else 0.
 						if (GetCacheValue(out ivi_cacheValue))
-							ivi_cacheReturnValue_97 = (int)ivi_cacheValue;
-						else ivi_cacheReturnValue_97 = global::System.Convert.ToInt32("0");
-						ivi_returnValue_98 = ivi_cacheReturnValue_97;
+							ivi_simulatedValue = (int)ivi_cacheValue;
+						else ivi_simulatedValue = global::System.Convert.ToInt32("0");
 						PollInstrumentErrors();
-						return ivi_returnValue_98;
+						return ivi_simulatedValue;
 					}
 					int ivi_returnValue;
 					this.IO.FormattedIO.PrintfAndFlush("*SRE?;\n");
@@ -1262,9 +1258,9 @@ namespace AlvaZo.SSMS
 					if (base.Session.InitOptions.SimulationEnabled)
 					{
 						// Simulation always reports a status byte of 0.
-						int ivi_returnValue_144 = global::System.Convert.ToInt32("0");
+						int ivi_simulatedValue = global::System.Convert.ToInt32("0");
 						PollInstrumentErrors();
-						return ivi_returnValue_144;
+						return ivi_simulatedValue;
 					}
 					int ivi_returnValue;
 					// *STB? reads the status byte without clearing it, so repeated reads return
@@ -1295,9 +1291,9 @@ namespace AlvaZo.SSMS
 					{
 						// Simulation always reports 0, which IEEE 488.2 defines as a passed
 						// self-test.
-						int ivi_returnValue_169 = global::System.Convert.ToInt32("0");
+						int ivi_simulatedValue = global::System.Convert.ToInt32("0");
 						PollInstrumentErrors();
-						return ivi_returnValue_169;
+						return ivi_simulatedValue;
 					}
 					int ivi_returnValue;
 					// The self-test reply must arrive within the current I/O timeout, or the Scanf
