@@ -1684,7 +1684,6 @@ namespace AlvaZo.FastHall
 
 					// The three queries are chained into one message, so the instrument answers
 					// them on a single line with the replies separated by ';'.
-					DateTimeOffset remoteOffset = new DateTimeOffset(DateTime.Now);
 					IO.FormattedIO.PrintfAndFlush(":SYST:DATE?;:SYST:TIME?;:SYST:TZONE?\n");
 					// The reply is expected as "year,month,day;hour,minute,second;hours,minutes".
 					// Any line end left on the line, "\n" or "\r\n", is stripped before it is split.

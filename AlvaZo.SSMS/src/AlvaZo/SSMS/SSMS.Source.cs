@@ -26,7 +26,6 @@ namespace AlvaZo.SSMS
 			DateTimeOffset retValue;
 			string reply;
 			string[] list;
-			string lastItem;
 			string datePart;
 			string timePart;
 			int loopIndex;
@@ -45,8 +44,6 @@ namespace AlvaZo.SSMS
 					// has a simulated value, so callers running simulated must avoid the rest.
 					throw new NotImplementedException();
 				}
-				// This value is always replaced by the parsed reply before it is returned.
-				retValue = DateTime.Now;
 				// Get commands to VISA session.
 				IO.FormattedIO.PrintfAndFlush(":SENS%d:SCAL:DATE?;\n", new object[] { module });
 				IO.FormattedIO.Scanf<string>("%s%*t", out reply);
@@ -57,7 +54,6 @@ namespace AlvaZo.SSMS
 				list = reply.Split(',');
 				for (loopIndex = 1; loopIndex <= 5; loopIndex++)
 					list[loopIndex] = list[loopIndex].PadLeft(2, '0');
-				lastItem = list[list.Length-1];
 				datePart = string.Join(",", list[0], list[1], list[2]);
 				timePart = string.Join(",", list[3], list[4], list[5]);
 				// The six reply fields are regrouped as "year,month,day;hour,minute,second" so one

@@ -931,10 +931,8 @@ namespace AlvaZo.SSMS
                 if (Session.InitOptions.SimulationEnabled)
                     throw new NotImplementedException();
 
-                DateTimeOffset _localTimestamp;
                 string _rspClosure_0; // Used to carry variable value from response closure
                 DateTimeOffset _returnValue; // Used to carry result from inline code block
-                _localTimestamp = new DateTimeOffset(DateTime.Now);
                 // Send Command "SOUR<module=1>:SCAL:DATE?;"
                 {
                     IO.FormattedIO.PrintfAndFlush(":SOUR%d:SCAL:DATE?;\n", module);
@@ -956,8 +954,6 @@ namespace AlvaZo.SSMS
 
                 for (int i = 1; i <= 5; ++i)
                     array[i] = array[i].PadLeft(2, '0');
-
-                string lastField = array[array.Length - 1];
 
                 // Create a date string that can be parsed.
                 string datePart = string.Join(",", new string[] { array[0], array[1], array[2] });
