@@ -1,11 +1,8 @@
 using System;
-using System.Reflection;
 using System.Diagnostics;
 using System.Threading;
 using System.Collections;
 using System.Collections.Generic;
-using Ivi.Driver;
-using Ivi.Visa;
 using ZennoVex.Nimbus;
 namespace AlvaZo.SSMS
 {

@@ -1,9 +1,5 @@
 using System;
 using System.Reflection;
-using System.Diagnostics;
-using System.Threading;
-using System.Collections;
-using System.Collections.Generic;
 using Ivi.Driver;
 using Ivi.Visa;
 using ZennoVex.Nimbus;
